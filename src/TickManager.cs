@@ -2,7 +2,7 @@ namespace D3
 {
     using System;
 
-    // *GLOBALLY DECLARED DELATES*
+    // *GLOBALLY DECLARED DELEGATES*
     public delegate void TickEventHandler(EventArgs e);
 
     // *GLOBALLY DECLARED ENUMS*
